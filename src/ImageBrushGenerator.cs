@@ -1,0 +1,32 @@
+using System;
+using System.Windows.Media;
+using System.IO;
+using System.Windows.Media.Imaging;
+using System.Windows.Controls;
+
+namespace EyeCare4Us {
+    class ImageBrushGenerator {
+        /// <summary>
+        /// Obtiene un ImageBrush de los FILE de la carpeta actual
+        /// </summary>
+        /// <returns></returns>
+        public ImageBrush getRandomImage() {
+            // This path depends on the process working directory, not on the folder of the
+            // executable.
+            string path = Directory.GetCurrentDirectory() + @"\Images\";
+            // Null is returned when the folder is missing or holds no .jpg, so callers must handle
+            // null.
+            if (!Directory.Exists(path)) return null;
+            string[] images = Directory.GetFiles(path, "*.jpg");
+            if (images == null || images.Length == 0) return null;
+            Random random = new Random();
+            // The upper bound of Next is exclusive, so the index stays between 0 and Length - 1.
+            int randomIndex = random.Next(0, images.Length);
+            ImageBrush brush = new ImageBrush();
+            Image image = new Image();
+            image.Source = new BitmapImage(new Uri(images[randomIndex]));
+            brush.ImageSource = image.Source;
+            return brush;
+        }
+    }
+}
