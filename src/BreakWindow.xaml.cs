@@ -88,6 +88,7 @@ namespace EyeCare4Us {
                 task.Stop();
             pbMain.Value = 0;
             stopUI();
+            stopMusic();
         }
 
         /// <summary>
