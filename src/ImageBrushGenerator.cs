@@ -2,7 +2,6 @@ using System;
 using System.Windows.Media;
 using System.IO;
 using System.Windows.Media.Imaging;
-using System.Windows.Controls;
 
 namespace EyeCare4Us {
     class ImageBrushGenerator {
@@ -23,9 +22,7 @@ namespace EyeCare4Us {
             // The upper bound of Next is exclusive, so the index stays between 0 and Length - 1.
             int randomIndex = random.Next(0, images.Length);
             ImageBrush brush = new ImageBrush();
-            Image image = new Image();
-            image.Source = new BitmapImage(new Uri(images[randomIndex]));
-            brush.ImageSource = image.Source;
+            brush.ImageSource = new BitmapImage(new Uri(images[randomIndex]));
             return brush;
         }
     }
