@@ -116,7 +116,7 @@ namespace EyeCare4Us {
         private void Window_Initialized(object sender, EventArgs e) {
             this.Focus();
             lnkRestart.Inlines.Add(AppConfigManager.RestartText);
-            grid1.Background = new ImageBrushGenerator().getRandomImage();
+            grdImage.Background = new ImageBrushGenerator().getRandomImage();
             // The break starts on its own as soon as the window is initialized.
             play();
         }
