@@ -6,7 +6,7 @@ using System.Windows.Media.Imaging;
 namespace EyeCare4Us {
     class ImageBrushGenerator {
         /// <summary>
-        /// Obtiene un ImageBrush de los FILE de la carpeta actual
+        /// Obtiene un ImageBrush de los archivos de la carpeta actual
         /// </summary>
         /// <returns></returns>
         public ImageBrush getRandomImage() {

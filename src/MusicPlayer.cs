@@ -34,7 +34,7 @@ namespace EyeCare4Us {
         }
 
         /// <summary>
-        /// Cierra los streams de lectura de los FILE
+        /// Cierra los streams de lectura de los archivos
         /// </summary>
         private void CloseWaveOut() {
             // The device is stopped before the streams it reads from are closed.
